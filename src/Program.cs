@@ -15,17 +15,18 @@ namespace gifencoder {
             String output = args[0];
             // Parsed before Start so a non-numeric delay throws before the output file is created.
             int delay = int.Parse(args[1]);
+            int repeat = int.Parse(args[2]);
             AnimatedGifEncoder gifencoder = new AnimatedGifEncoder();
             gifencoder.Start(output);
             gifencoder.SetDelay(delay);
-            gifencoder.SetRepeat(int.Parse(args[2]));
+            gifencoder.SetRepeat(repeat);
             Console.WriteLine("Generate GIF File:" + output);
             Console.WriteLine("Set Interval:"+args[1]);
             Console.WriteLine("Set Repeat:"+args[2]);
             for (int i = 3, l = args.Length; i < l; i++) {
                 Console.WriteLine("Process File:" + args[i]);
                 // Frames are added in command-line order.
-                gifencoder.AddFrame(Image.FromFile(args[i]));
+                using (Image image = Image.FromFile(args[i])) gifencoder.AddFrame(image);
             }
             gifencoder.Finish();
         }
